@@ -1,0 +1,439 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+using CampaignManagerControlLibrary;
+using Presentation;
+using Repositories;
+using Repositories.Interfaces;
+using Presentation.ViewInterfaces;
+
+namespace CampaignManager
+{
+    /// <summary>
+    /// Main window and the view half of the presenter pair. It only forwards events to
+    /// CampaignManagerPresenter and exposes menu and tab state for it to read and set.
+    /// </summary>
+    public class CampaignManager : Form, ICampaignManagerView
+    {
+        #region Controls
+
+        private System.ComponentModel.IContainer components;
+        private TabControl MainTabControl;
+        private MenuStrip MainMenu;
+        private ToolStripMenuItem CampaignMenu;
+        private ToolStripMenuItem HelpMenu;
+        private ToolStripMenuItem AboutMenu;
+        private Button CloseTabButton;
+        private ToolStripMenuItem CharactersMenu;
+        private ToolStripMenuItem NewCharacterMenu;
+        private ToolStripSeparator CharacterSeperator;
+        private ToolStripMenuItem RacesMenu;
+        private ToolStripMenuItem NewRaceMenu;
+        private ToolStripSeparator RaceSeperator;
+        private ToolStripMenuItem ClassesMenu;
+        private ToolStripMenuItem NewClassMenu;
+        private ToolStripSeparator ClassSeperator;
+        private ToolStripMenuItem RitualsMenu;
+        private ToolStripMenuItem FeatsMenu;
+        private ToolStripMenuItem SkillsMenu;
+        private ToolStripMenuItem EditSkillsMenu;
+        private ToolStripMenuItem EditFeatsMenu;
+        private ToolStripMenuItem EditRitualsMenu;
+        private ToolStripMenuItem NewEncounterMenu;
+        private ToolStripMenuItem equipmentToolStripMenuItem;
+        private ToolStripMenuItem editToolStripMenuItem;
+
+        #endregion Controls
+
+        #region Constructors
+
+        public CampaignManager()
+        {
+            InitializeComponent();
+            // InitializeComponent runs first so the menus and tabs exist before the presenter
+            // holds this view; Display waits for Load.
+            this.Presenter = new CampaignManagerPresenter(this, ServiceLocator.CharacterRepository);
+        }
+
+        #endregion
+
+        #region ICampaignManagerView Members
+
+        public string[] CharacterNames
+        {
+            set
+            {
+                // Items 0 and 1 are the fixed "New..." entry and the separator. Only the character
+                // entries after them are cleared, so each set replaces the list instead of
+                // appending to it.
+                while (this.CharactersMenu.DropDownItems.Count > 2)
+                {
+                    this.CharactersMenu.DropDownItems.RemoveAt(2);
+                }
+                foreach (string name in value)
+                {
+                    ToolStripMenuItem menuItem;
+                    this.CharactersMenu.DropDownItems.Add(menuItem = new ToolStripMenuItem(name));
+                    // Name drops spaces but Tag keeps them. The presenter reads the Tag, e.g. "Sir
+                    // Bob" gives Tag "Character_Sir Bob".
+                    menuItem.Name = String.Format("Character_{0}", name.Replace(" ", String.Empty));
+                    menuItem.Tag = String.Format("Character_{0}", name);
+                    menuItem.Click += new EventHandler(this.MenuItem_Click);
+                }
+            }
+        }
+        
+        public string ClickedMenuItem { get; private set; }
+
+        public bool CloseButtonVisible
+        {
+            set
+            {
+                this.CloseTabButton.Visible = value;
+            }
+        }
+
+        public string SelectedTabName
+        {
+            get
+            {
+                // Returns an empty string, not null, when no tab exists.
+                return (this.MainTabControl.SelectedTab == null) ? String.Empty : this.MainTabControl.SelectedTab.Name;
+            }
+        }
+
+        public int TabCount
+        {
+            get
+            {
+                return this.MainTabControl.TabPages.Count;
+            }
+        }
+
+        #endregion ICampaignManagerView Members
+
+        #region Event Handlers
+
+        private void CampaignManager_Load(object sender, EventArgs e)
+        {
+            this.Presenter.Display();
+        }
+
+        private void CloseTabButton_Click(object sender, EventArgs e)
+        {
+            this.Presenter.CloseSelectedTab();
+        }
+
+        private void MenuItem_Click(object sender, EventArgs e)
+        {
+            // Every item wired to this handler needs a Tag, because its string becomes
+            // ClickedMenuItem.
+            this.ClickedMenuItem = (sender as ToolStripMenuItem).Tag.ToString();
+            this.Presenter.ProcessMenuItemClick();
+        }
+
+        #endregion Event Handlers
+
+        #region Methods
+
+        public void AddCharacterTab(string characterName)
+        {
+            // The tab key drops spaces, so "Sir Bob" becomes "CharacterSirBobTab". Names differing
+            // only by spaces share one key.
+            var tabName = String.Format("Character{0}Tab", characterName.Replace(" ", String.Empty));
+            this.MainTabControl.TabPages.Add(tabName, characterName);
+            var control = new CharacterControl(characterName);
+            this.MainTabControl.TabPages[tabName].Controls.Add(control);
+            control.Dock = DockStyle.Fill;
+        }
+
+        public void AddCombatTrackerTab()
+        {
+            // Only one combat tracker tab exists at a time. A repeat request reuses it instead of
+            // adding another.
+            if (this.MainTabControl.TabPages.ContainsKey("CombatTracker"))
+            {
+                this.MainTabControl.TabPages[this.MainTabControl.TabPages.IndexOfKey("CombatTracker")].Focus();
+                return;
+            }
+            // "CombatTracker" is both the tab key and the Tag of NewEncounterMenu.
+            this.MainTabControl.TabPages.Add("CombatTracker", "Combat Tracker");
+            var control = new CombatEncounterControl(ServiceLocator.CombatantRepository);
+            this.MainTabControl.TabPages["CombatTracker"].Controls.Add(control);
+            control.Dock = DockStyle.Fill;
+        }
+
+        private CampaignManagerPresenter Presenter { get; set; }
+
+        public void RemoveTab(string tabName)
+        {
+            // Unknown or empty keys are ignored.
+            if (this.MainTabControl.TabPages.ContainsKey(tabName))
+                this.MainTabControl.TabPages.RemoveByKey(tabName);
+        }
+
+        #endregion Methods
+
+        #region Windows Form Designer generated code
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CampaignManager));
+            this.MainTabControl = new System.Windows.Forms.TabControl();
+            this.MainMenu = new System.Windows.Forms.MenuStrip();
+            this.CampaignMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.NewEncounterMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.HelpMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.AboutMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.CharactersMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.NewCharacterMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.CharacterSeperator = new System.Windows.Forms.ToolStripSeparator();
+            this.RacesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.NewRaceMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.RaceSeperator = new System.Windows.Forms.ToolStripSeparator();
+            this.ClassesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.NewClassMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.ClassSeperator = new System.Windows.Forms.ToolStripSeparator();
+            this.FeatsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.EditFeatsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.SkillsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.EditSkillsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.RitualsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.EditRitualsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.equipmentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.editToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CloseTabButton = new System.Windows.Forms.Button();
+            this.MainMenu.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // MainTabControl
+            // 
+            this.MainTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.MainTabControl.Location = new System.Drawing.Point(0, 24);
+            this.MainTabControl.Multiline = true;
+            this.MainTabControl.Name = "MainTabControl";
+            this.MainTabControl.SelectedIndex = 0;
+            this.MainTabControl.Size = new System.Drawing.Size(1232, 889);
+            this.MainTabControl.TabIndex = 1;
+            // 
+            // MainMenu
+            // 
+            this.MainMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.CampaignMenu,
+            this.HelpMenu,
+            this.CharactersMenu,
+            this.RacesMenu,
+            this.ClassesMenu,
+            this.FeatsMenu,
+            this.SkillsMenu,
+            this.RitualsMenu,
+            this.equipmentToolStripMenuItem});
+            this.MainMenu.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.HorizontalStackWithOverflow;
+            this.MainMenu.Location = new System.Drawing.Point(0, 0);
+            this.MainMenu.Name = "MainMenu";
+            this.MainMenu.Size = new System.Drawing.Size(1232, 24);
+            this.MainMenu.TabIndex = 2;
+            this.MainMenu.Text = "menuStrip1";
+            // 
+            // CampaignMenu
+            // 
+            this.CampaignMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.NewEncounterMenu});
+            this.CampaignMenu.Name = "CampaignMenu";
+            this.CampaignMenu.Size = new System.Drawing.Size(66, 20);
+            this.CampaignMenu.Text = "Campaign";
+            // 
+            // NewEncounterMenu
+            // 
+            this.NewEncounterMenu.Name = "NewEncounterMenu";
+            this.NewEncounterMenu.Size = new System.Drawing.Size(185, 22);
+            this.NewEncounterMenu.Tag = "CombatTracker";
+            this.NewEncounterMenu.Text = "Start New Encounter";
+            this.NewEncounterMenu.Click += new System.EventHandler(this.MenuItem_Click);
+            // 
+            // HelpMenu
+            // 
+            this.HelpMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.AboutMenu});
+            this.HelpMenu.Name = "HelpMenu";
+            this.HelpMenu.Size = new System.Drawing.Size(40, 20);
+            this.HelpMenu.Text = "Help";
+            // 
+            // AboutMenu
+            // 
+            this.AboutMenu.Name = "AboutMenu";
+            this.AboutMenu.Size = new System.Drawing.Size(114, 22);
+            this.AboutMenu.Text = "About";
+            // 
+            // CharactersMenu
+            // 
+            this.CharactersMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.NewCharacterMenu,
+            this.CharacterSeperator});
+            this.CharactersMenu.Name = "CharactersMenu";
+            this.CharactersMenu.Size = new System.Drawing.Size(72, 20);
+            this.CharactersMenu.Text = "Characters";
+            this.CharactersMenu.Visible = false;
+            // 
+            // NewCharacterMenu
+            // 
+            this.NewCharacterMenu.Name = "NewCharacterMenu";
+            this.NewCharacterMenu.Size = new System.Drawing.Size(118, 22);
+            this.NewCharacterMenu.Text = "New...";
+            // 
+            // CharacterSeperator
+            // 
+            this.CharacterSeperator.Name = "CharacterSeperator";
+            this.CharacterSeperator.Size = new System.Drawing.Size(115, 6);
+            // 
+            // RacesMenu
+            // 
+            this.RacesMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.NewRaceMenu,
+            this.RaceSeperator});
+            this.RacesMenu.Name = "RacesMenu";
+            this.RacesMenu.Size = new System.Drawing.Size(48, 20);
+            this.RacesMenu.Text = "Races";
+            this.RacesMenu.Visible = false;
+            // 
+            // NewRaceMenu
+            // 
+            this.NewRaceMenu.Name = "NewRaceMenu";
+            this.NewRaceMenu.Size = new System.Drawing.Size(118, 22);
+            this.NewRaceMenu.Text = "New...";
+            // 
+            // RaceSeperator
+            // 
+            this.RaceSeperator.Name = "RaceSeperator";
+            this.RaceSeperator.Size = new System.Drawing.Size(115, 6);
+            // 
+            // ClassesMenu
+            // 
+            this.ClassesMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.NewClassMenu,
+            this.ClassSeperator});
+            this.ClassesMenu.Name = "ClassesMenu";
+            this.ClassesMenu.Size = new System.Drawing.Size(55, 20);
+            this.ClassesMenu.Text = "Classes";
+            this.ClassesMenu.Visible = false;
+            // 
+            // NewClassMenu
+            // 
+            this.NewClassMenu.Name = "NewClassMenu";
+            this.NewClassMenu.Size = new System.Drawing.Size(118, 22);
+            this.NewClassMenu.Text = "New...";
+            // 
+            // ClassSeperator
+            // 
+            this.ClassSeperator.Name = "ClassSeperator";
+            this.ClassSeperator.Size = new System.Drawing.Size(115, 6);
+            // 
+            // FeatsMenu
+            // 
+            this.FeatsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.EditFeatsMenu});
+            this.FeatsMenu.Name = "FeatsMenu";
+            this.FeatsMenu.Size = new System.Drawing.Size(46, 20);
+            this.FeatsMenu.Text = "Feats";
+            this.FeatsMenu.Visible = false;
+            // 
+            // EditFeatsMenu
+            // 
+            this.EditFeatsMenu.Name = "EditFeatsMenu";
+            this.EditFeatsMenu.Size = new System.Drawing.Size(115, 22);
+            this.EditFeatsMenu.Text = "Edit...";
+            // 
+            // SkillsMenu
+            // 
+            this.SkillsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.EditSkillsMenu});
+            this.SkillsMenu.Name = "SkillsMenu";
+            this.SkillsMenu.Size = new System.Drawing.Size(41, 20);
+            this.SkillsMenu.Text = "Skills";
+            this.SkillsMenu.Visible = false;
+            // 
+            // EditSkillsMenu
+            // 
+            this.EditSkillsMenu.Name = "EditSkillsMenu";
+            this.EditSkillsMenu.Size = new System.Drawing.Size(115, 22);
+            this.EditSkillsMenu.Text = "Edit...";
+            // 
+            // RitualsMenu
+            // 
+            this.RitualsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.EditRitualsMenu});
+            this.RitualsMenu.Name = "RitualsMenu";
+            this.RitualsMenu.Size = new System.Drawing.Size(51, 20);
+            this.RitualsMenu.Text = "Rituals";
+            this.RitualsMenu.Visible = false;
+            // 
+            // EditRitualsMenu
+            // 
+            this.EditRitualsMenu.Name = "EditRitualsMenu";
+            this.EditRitualsMenu.Size = new System.Drawing.Size(115, 22);
+            this.EditRitualsMenu.Text = "Edit...";
+            // 
+            // equipmentToolStripMenuItem
+            // 
+            this.equipmentToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.editToolStripMenuItem});
+            this.equipmentToolStripMenuItem.Name = "equipmentToolStripMenuItem";
+            this.equipmentToolStripMenuItem.Size = new System.Drawing.Size(69, 20);
+            this.equipmentToolStripMenuItem.Text = "Equipment";
+            this.equipmentToolStripMenuItem.Visible = false;
+            // 
+            // editToolStripMenuItem
+            // 
+            this.editToolStripMenuItem.Name = "editToolStripMenuItem";
+            this.editToolStripMenuItem.Size = new System.Drawing.Size(115, 22);
+            this.editToolStripMenuItem.Text = "Edit...";
+            // 
+            // CloseTabButton
+            // 
+            this.CloseTabButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.CloseTabButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.CloseTabButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 6F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.CloseTabButton.Location = new System.Drawing.Point(1214, 26);
+            this.CloseTabButton.Name = "CloseTabButton";
+            this.CloseTabButton.Size = new System.Drawing.Size(16, 16);
+            this.CloseTabButton.TabIndex = 3;
+            this.CloseTabButton.Text = "X";
+            this.CloseTabButton.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.CloseTabButton.UseVisualStyleBackColor = true;
+            this.CloseTabButton.Click += new System.EventHandler(this.CloseTabButton_Click);
+            // 
+            // CampaignManager
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1232, 913);
+            this.Controls.Add(this.CloseTabButton);
+            this.Controls.Add(this.MainTabControl);
+            this.Controls.Add(this.MainMenu);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.MainMenuStrip = this.MainMenu;
+            this.Name = "CampaignManager";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Dungeons & Dragons 4e Campaign Manager ";
+            this.Load += new System.EventHandler(this.CampaignManager_Load);
+            this.MainMenu.ResumeLayout(false);
+            this.MainMenu.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion Windows Form Designer generated code
+    }
+}

@@ -1,0 +1,165 @@
+using DnD4e;
+using Services.Interfaces;
+using System;
+using System.Net;
+
+namespace Services
+{
+	public class DungeonsAndDragonsInsiderMonsterImporter : IDungeonsAndDragonsInsiderMonsterImporter
+	{
+		public Monster CreateMonsterFromHtmlString(string monsterText)
+		{
+			// Dropping line breaks and whitespace beside tags lets labels like "<b>AC</b>" and
+			// "<span" match exactly.
+			monsterText = monsterText
+				.Replace(Environment.NewLine, string.Empty)
+				.Replace("> ", ">")
+				.Replace(" <", "<");
+
+			Monster monster = new Monster();
+			monster.Name = ParseName(monsterText, "Monster");
+			monster.Level = 1;
+			// Fallbacks: initiative 0, defenses 10, hit points 1 when a label or its number is
+			// absent.
+			monster.InitiativeModifier = ReadFlavorInt(monsterText, "Initiative", 0);
+			monster.ArmorClassDefense = ReadFlavorInt(monsterText, "AC", 10);
+			monster.FortitudeDefense = ReadFlavorInt(monsterText, "Fortitude", 10);
+			monster.ReflexDefense = ReadFlavorInt(monsterText, "Reflex", 10);
+			monster.WillpowerDefense = ReadFlavorInt(monsterText, "Will", 10);
+			monster.HitPoints = ReadFlavorInt(monsterText, "HP", 1);
+			monster.SpecialQualities = string.Empty;
+			monster.AtWillPowers = string.Empty;
+			monster.Tactics = string.Empty;
+			monster.Conditions = string.Empty;
+			monster.Elite = false;
+			return monster;
+		}
+
+		public string GetMonsterDataById(int monsterId)
+		{
+			WebClient client = new WebClient();
+			string monsterUrl = string.Format("http://ww2.wizards.com/dnd/insider/monster.aspx?id={0}", monsterId);
+			string monsterHtml = client.DownloadString(monsterUrl);
+			// Adding 18 skips past the opening detail div tag plus one more character, so the text
+			// starts inside the block.
+			int indexOfDetailDiv = monsterHtml.IndexOf("<div id=\"detail\">") + 18;
+			monsterHtml = monsterHtml.Remove(0, indexOfDetailDiv);
+			// Only the text up to the first closing div is kept, so a nested div ends the block
+			// early.
+			int indexOfDivCloseTag = monsterHtml.IndexOf("</div>");
+			monsterHtml = monsterHtml.Substring(0, indexOfDivCloseTag).Trim().Replace("â€™", "’");
+			return monsterHtml;
+		}
+
+		public int GetMonsterIdByName(string monsterName)
+		{
+			WebClient client = new WebClient();
+			string monsterDescriptionUrl = string.Format("http://ww2.wizards.com/dnd/insider/database.aspx?searchterm=%20{0}", monsterName);
+			string searchResultsText = client.DownloadString(monsterDescriptionUrl);
+
+			// Matches only a result whose link text equals the name exactly; the id is taken from
+			// the nearest "id=" before it and runs up to the next "&".
+			int nameLocation = searchResultsText.IndexOf(string.Format(">{0}<", monsterName));
+			int firstIdIndex = searchResultsText.LastIndexOf("id=", nameLocation) + 3;
+			int nameStart = searchResultsText.IndexOf("&", firstIdIndex);
+			string monsterId = searchResultsText.Substring(firstIdIndex, nameStart - firstIdIndex);
+
+			return int.Parse(monsterId);
+		}
+
+		/// <summary>
+		/// Any failure in lookup, download or parsing yields null instead of an exception.
+		/// </summary>
+		public Monster ImportMonster(string monsterName)
+		{
+			try
+			{
+				int monsterId = GetMonsterIdByName(monsterName);
+				string monsterText = GetMonsterDataById(monsterId);
+
+				return CreateMonsterFromHtmlString(monsterText);
+			}
+			catch (Exception)
+			{
+				return null;
+			}
+		}
+
+		/// <summary>
+		/// The name follows the second "&lt;/span&gt;" after the level span and ends at the next
+		/// "&lt;span", trimmed; any missing marker gives the default.
+		/// </summary>
+		private static string ParseName(string fileText, string defaultName)
+		{
+			string levelFormatText = "<span class=\"level\">";
+			int levelFormatIndex = fileText.IndexOf(levelFormatText);
+			if (levelFormatIndex == -1)
+			{
+				return defaultName;
+			}
+			string fileSubText = fileText.Substring(levelFormatIndex + levelFormatText.Length);
+			string endDivText = "</span>";
+
+			levelFormatIndex = fileSubText.IndexOf(endDivText);
+			levelFormatIndex = fileSubText.IndexOf(endDivText, levelFormatIndex + 1);
+			if (levelFormatIndex == -1)
+			{
+				return defaultName;
+			}
+			fileSubText = fileSubText.Substring(levelFormatIndex + endDivText.Length);
+
+			levelFormatIndex = fileSubText.IndexOf("<span");
+			if (levelFormatIndex == -1)
+			{
+				return defaultName;
+			}
+			fileSubText = fileSubText.Substring(0, levelFormatIndex);
+			return fileSubText.Trim();
+		}
+
+		/// <summary>
+		/// Reads the first run of digits after the bold label, e.g. "&lt;b&gt;HP&lt;/b&gt;42
+		/// Bloodied 21" gives 42; a minus sign is ignored, so "-1" reads as 1.
+		/// </summary>
+		private static int ReadFlavorInt(string fileText, string flavorText, int defaultValue)
+		{
+			string hpText = "<b>" + flavorText + "</b>";
+			int hpIndex = fileText.IndexOf(hpText);
+			if (hpIndex == -1)
+			{
+				return defaultValue;
+			}
+			fileText = fileText.Substring(hpIndex + hpText.Length);
+			//Find first number after hp text
+			string hpStr = string.Empty;
+			bool firstNumFound = false;
+			int i;
+			for (i = 0; i < fileText.Length; i++)
+			{
+				if (char.IsDigit(fileText[i]))
+				{
+					firstNumFound = true;
+					hpStr += fileText[i];
+				}
+				else
+				{
+					if (firstNumFound)
+					{
+						break; //End of first number
+					}
+				}
+			}
+			if (hpStr.Length == 0)
+			{
+				return defaultValue;
+			}
+			int hpInt;
+			// A digit run too long for an int fails here and yields the default.
+			if (!int.TryParse(hpStr, out hpInt))
+			{
+				return defaultValue;
+			}
+			return hpInt;
+		}
+	}
+}
