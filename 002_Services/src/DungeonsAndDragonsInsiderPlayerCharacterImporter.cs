@@ -22,8 +22,34 @@ namespace Services
 			return pc;
 		}
 
-		private static void AdjustSkillsToAccountForAbilityModifiersAndTraining(PlayerCharacter importedPlayerCharacter)
+		/// <summary>
+		/// SetStat stores each skill's total from the file as its misc bonus; this takes off what
+		/// the character adds itself (ability modifier, half level, training, armor check penalty),
+		/// so that each skill adds up to the file's total again.
+		/// </summary>
+		private static void AdjustSkillsToAccountForAbilityModifiersAndTraining(PlayerCharacter pc)
 		{
+			if (pc == null)
+			{
+				return;
+			}
+			pc.AcrobaticsMiscBonus -= pc.Acrobatics - pc.AcrobaticsMiscBonus;
+			pc.ArcanaMiscBonus -= pc.Arcana - pc.ArcanaMiscBonus;
+			pc.AthleticsMiscBonus -= pc.Athletics - pc.AthleticsMiscBonus;
+			pc.BluffMiscBonus -= pc.Bluff - pc.BluffMiscBonus;
+			pc.DiplomacyMiscBonus -= pc.Diplomacy - pc.DiplomacyMiscBonus;
+			pc.DungeoneeringMiscBonus -= pc.Dungeoneering - pc.DungeoneeringMiscBonus;
+			pc.EnduranceMiscBonus -= pc.Endurance - pc.EnduranceMiscBonus;
+			pc.HealSkillMiscBonus -= pc.HealSkill - pc.HealSkillMiscBonus;
+			pc.HistoryMiscBonus -= pc.History - pc.HistoryMiscBonus;
+			pc.InsightMiscBonus -= pc.Insight - pc.InsightMiscBonus;
+			pc.IntimidateMiscBonus -= pc.Intimidate - pc.IntimidateMiscBonus;
+			pc.NatureMiscBonus -= pc.Nature - pc.NatureMiscBonus;
+			pc.PerceptionMiscBonus -= pc.Perception - pc.PerceptionMiscBonus;
+			pc.ReligionMiscBonus -= pc.Religion - pc.ReligionMiscBonus;
+			pc.StealthMiscBonus -= pc.Stealth - pc.StealthMiscBonus;
+			pc.StreetwiseMiscBonus -= pc.Streetwise - pc.StreetwiseMiscBonus;
+			pc.ThieveryMiscBonus -= pc.Thievery - pc.ThieveryMiscBonus;
 		}
 
 		/// <summary>

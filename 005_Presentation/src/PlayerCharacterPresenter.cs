@@ -313,6 +313,7 @@ namespace Presentation
 			View.ArmorClassItemBonus = playerCharacter.ArmorClassArmorBonus;
 			View.ArmorClassAbilityBonus = playerCharacter.ArmorClassAbilityBonus;
 			View.ArmorClassMiscBonus = playerCharacter.ArmorClassMiscBonus;
+			View.ArmorIsHeavy = playerCharacter.Armor.ArmorWeight == ArmorWeight.Heavy;
 			View.FortitudeDefense = playerCharacter.FortitudeDefense;
 			View.FortitudeMiscBonus = playerCharacter.FortitudeDefenseMiscBonus;
 			View.FortitudeAbilityBonus = playerCharacter.FortitudeDefenseAbilityBonus;

@@ -23,11 +23,10 @@ namespace Repositories
         public List<string> GetPlayerCharacterNames()
         {
             List<string> pcsNames = new List<string>();
-            foreach (var file in Directory.GetFiles("Characters\\", "*.pc"))
+            foreach (var file in Directory.GetFiles("Characters", "*.pc"))
             {
-                // Strips the folder prefix and ".pc" to leave the bare name, e.g.
-                // "Characters\Ann.pc" gives "Ann".
-                pcsNames.Add(file.Replace(".pc", string.Empty).Replace("Characters\\", string.Empty));
+                // Leaves the bare name, e.g. "Characters\Ann.pc" gives "Ann".
+                pcsNames.Add(Path.GetFileNameWithoutExtension(file));
             }
             return pcsNames;
         }

@@ -23,10 +23,10 @@ namespace Repositories
 		public List<string> GetAllCharacterNames()
 		{
 			List<string> theResults = new List<string>();
-			string[] theFiles = Directory.GetFiles("Characters\\", "*.pc");
+			string[] theFiles = Directory.GetFiles("Characters", "*.pc");
 			foreach(string theFile in theFiles) {
 				// "Characters\Bob.pc" becomes "Bob".
-				theResults.Add(theFile.Replace(".pc", string.Empty).Replace("Characters\\", string.Empty));
+				theResults.Add(Path.GetFileNameWithoutExtension(theFile));
 			}
 			return theResults;
 		}
@@ -115,7 +115,8 @@ namespace Repositories
 			}
 			XmlSerializer theSerializer = new XmlSerializer(typeof(Combatant));
 			string theFileName = string.Format("{1}s\\{0}.{1}", name, COMBATANT_PATH_AND_EXTENSION);
-			if (!File.Exists(theFileName)) {
+			// Looks for the file as Save writes it, with the lower-case extension.
+			if (!File.Exists(Path.Combine(string.Format("{0}s", COMBATANT_PATH_AND_EXTENSION), string.Format("{0}.{1}", name, COMBATANT_PATH_AND_EXTENSION.ToLower())))) {
 				// Falls back to "Characters\{name}.Combatant", so player characters saved by Save
 				// can be loaded by the same name.
 				theFileName = string.Format("{2}s\\{0}.{1}", name, COMBATANT_PATH_AND_EXTENSION, CHARACTER_PATH);

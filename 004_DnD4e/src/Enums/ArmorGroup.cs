@@ -10,6 +10,7 @@ namespace DnD4e.Enums
         Hide,
         Chainmail,
         Scale,
-        Plate
+        Plate,
+        Heavy
     }
 }

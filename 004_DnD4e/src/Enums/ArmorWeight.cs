@@ -6,6 +6,7 @@ namespace DnD4e.Enums
         /// Light is 0, so it is also the default value of an uninitialized field.
         /// </summary>
         Light = 0,
-        Heavy
+        Heavy,
+        None
     }
 }

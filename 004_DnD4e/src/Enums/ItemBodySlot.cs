@@ -13,6 +13,7 @@ namespace DnD4e.Enums
         Hands,
         Ring,
         Waist,
-        Feet
+        Feet,
+        None
     }
 }

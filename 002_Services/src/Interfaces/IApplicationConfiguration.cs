@@ -1,0 +1,9 @@
+namespace Services.Interfaces
+{
+	/// <summary>
+	/// The program's configuration.
+	/// </summary>
+	public interface IApplicationConfiguration
+	{
+	}
+}
