@@ -25,7 +25,7 @@ namespace CampaignManager.Tests
             Directory.SetCurrentDirectory(folder);
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             string folder = Directory.GetCurrentDirectory();
             Directory.SetCurrentDirectory(_previousFolder);

@@ -1,0 +1,54 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace CampaignManager.Tests
+{
+    /// <summary>
+    /// Drives Windows Forms under Xvfb as a user would: shows controls in a form, finds their
+    /// parts by name and answers the modal prompts.
+    /// </summary>
+    public static class Gui
+    {
+        public static Form Show(Control control)
+        {
+            var form = new Form { Width = 1250, Height = 950 };
+            control.Dock = DockStyle.Fill;
+            form.Controls.Add(control);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        public static void Click(Control parent, string buttonName)
+        {
+            Find<Button>(parent, buttonName).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Once the next modal dialog is open, types the value (when given) into it and clicks the
+        /// named button.
+        /// </summary>
+        public static void AnswerNextDialog(string buttonName, object value = null)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Modal);
+                if (dialog == null) return;
+                timer.Stop();
+                Control valueControl = dialog.Controls.Cast<Control>().FirstOrDefault(control => control is TextBox || control is NumericUpDown);
+                if (value is decimal number) ((NumericUpDown)valueControl).Value = number;
+                else if (value != null) valueControl.Text = value.ToString();
+                Find<Button>(dialog, buttonName).PerformClick();
+            };
+            timer.Start();
+        }
+    }
+}
