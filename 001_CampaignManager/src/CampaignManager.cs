@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 using CampaignManagerControlLibrary;
@@ -30,6 +31,10 @@ namespace CampaignManager
         private ToolStripMenuItem CharactersMenu;
         private ToolStripMenuItem NewCharacterMenu;
         private ToolStripSeparator CharacterSeperator;
+        private ToolStripMenuItem MonstersMenu;
+        private ToolStripMenuItem NewMonsterMenu;
+        private ToolStripMenuItem ImportMonsterMenu;
+        private ToolStripSeparator MonsterSeperator;
         private ToolStripMenuItem RacesMenu;
         private ToolStripMenuItem NewRaceMenu;
         private ToolStripSeparator RaceSeperator;
@@ -54,8 +59,8 @@ namespace CampaignManager
         {
             InitializeComponent();
             // InitializeComponent runs first so the menus and tabs exist before the presenter
-            // holds this view; Display waits for Load.
-            this.Presenter = new CampaignManagerPresenter(this, ServiceLocator.CharacterRepository);
+            // holds this view; the lists wait for Load.
+            this.Presenter = new CampaignManagerPresenter(this, ServiceLocator.PlayerCharacterRepository, ServiceLocator.MonsterRepository);
         }
 
         #endregion
@@ -64,32 +69,45 @@ namespace CampaignManager
 
         public string[] CharacterNames
         {
+            get
+            {
+                // The names follow the fixed "Import..." entry and the separator.
+                return this.CharactersMenu.DropDownItems.Cast<ToolStripItem>().Skip(2).Select(item => item.Text).ToArray();
+            }
             set
             {
-                // Items 0 and 1 are the fixed "New..." entry and the separator. Only the character
-                // entries after them are cleared, so each set replaces the list instead of
-                // appending to it.
-                while (this.CharactersMenu.DropDownItems.Count > 2)
-                {
-                    this.CharactersMenu.DropDownItems.RemoveAt(2);
-                }
-                foreach (string name in value)
-                {
-                    ToolStripMenuItem menuItem;
-                    this.CharactersMenu.DropDownItems.Add(menuItem = new ToolStripMenuItem(name));
-                    // Name drops spaces but Tag keeps them. The presenter reads the Tag, e.g. "Sir
-                    // Bob" gives Tag "Character_Sir Bob".
-                    menuItem.Name = String.Format("Character_{0}", name.Replace(" ", String.Empty));
-                    menuItem.Tag = String.Format("Character_{0}", name);
-                    menuItem.Click += new EventHandler(this.MenuItem_Click);
-                }
+                // Items 0 and 1 are the fixed "Import..." entry and the separator.
+                ListNamesInMenu(this.CharactersMenu, 2, "PlayerCharacter", value);
             }
         }
-        
-        public string ClickedMenuItem { get; private set; }
+
+        public string[] PlayerCharacterNames
+        {
+            set
+            {
+                this.CharacterNames = value;
+            }
+        }
+
+        public string[] MonsterNames
+        {
+            set
+            {
+                // Items 0 to 2 are the fixed "New..." and "Import..." entries and the separator.
+                ListNamesInMenu(this.MonstersMenu, 3, "Monster", value);
+            }
+        }
+
+        public string ClickedMenuItemTag { get; private set; }
+
+        public string ClickedMenuItemText { get; private set; }
 
         public bool CloseButtonVisible
         {
+            get
+            {
+                return this.CloseTabButton.Visible;
+            }
             set
             {
                 this.CloseTabButton.Visible = value;
@@ -119,7 +137,8 @@ namespace CampaignManager
 
         private void CampaignManager_Load(object sender, EventArgs e)
         {
-            this.Presenter.Display();
+            this.Presenter.DisplayPlayerCharacters();
+            this.Presenter.DisplayMonsters();
         }
 
         private void CloseTabButton_Click(object sender, EventArgs e)
@@ -130,8 +149,9 @@ namespace CampaignManager
         private void MenuItem_Click(object sender, EventArgs e)
         {
             // Every item wired to this handler needs a Tag, because its string becomes
-            // ClickedMenuItem.
-            this.ClickedMenuItem = (sender as ToolStripMenuItem).Tag.ToString();
+            // ClickedMenuItemTag; the text carries a character's or monster's name.
+            this.ClickedMenuItemTag = (sender as ToolStripMenuItem).Tag.ToString();
+            this.ClickedMenuItemText = (sender as ToolStripMenuItem).Text;
             this.Presenter.ProcessMenuItemClick();
         }
 
@@ -139,13 +159,13 @@ namespace CampaignManager
 
         #region Methods
 
-        public void AddCharacterTab(string characterName)
+        public void AddPlayerCharacterEditorTab(string characterName)
         {
             // The tab key drops spaces, so "Sir Bob" becomes "CharacterSirBobTab". Names differing
             // only by spaces share one key.
             var tabName = String.Format("Character{0}Tab", characterName.Replace(" ", String.Empty));
             this.MainTabControl.TabPages.Add(tabName, characterName);
-            var control = new CharacterControl(characterName);
+            var control = new PlayerCharacterControl(characterName, ServiceLocator.PlayerCharacterRepository);
             this.MainTabControl.TabPages[tabName].Controls.Add(control);
             control.Dock = DockStyle.Fill;
         }
@@ -161,9 +181,50 @@ namespace CampaignManager
             }
             // "CombatTracker" is both the tab key and the Tag of NewEncounterMenu.
             this.MainTabControl.TabPages.Add("CombatTracker", "Combat Tracker");
-            var control = new CombatEncounterControl(ServiceLocator.CombatantRepository);
+            var control = new CombatEncounterControl(ServiceLocator.PlayerCharacterRepository, ServiceLocator.MonsterRepository);
             this.MainTabControl.TabPages["CombatTracker"].Controls.Add(control);
             control.Dock = DockStyle.Fill;
+        }
+
+        public void AddMonsterEditorTab(string monsterName)
+        {
+            // The key starts with "Monster_", so closing the tab reloads the Monsters menu. An
+            // empty name is a new monster.
+            var tabName = String.Format("Monster_{0}", monsterName.Replace(" ", String.Empty));
+            this.MainTabControl.TabPages.Add(tabName, String.IsNullOrEmpty(monsterName) ? "New Monster" : monsterName);
+            var control = new MonsterControl(monsterName, ServiceLocator.MonsterRepository);
+            this.MainTabControl.TabPages[tabName].Controls.Add(control);
+            control.Dock = DockStyle.Fill;
+        }
+
+        public string MonsterToImport()
+        {
+            return ModalStringPicker.GetString("Import Monster", "Enter the name of the monster to import:", String.Empty, 400);
+        }
+
+        public void Alert(string message)
+        {
+            MessageBox.Show(this, message, this.Text);
+        }
+
+        /// <summary>
+        /// Replaces the name entries after the menu's fixed items. Name drops spaces but Tag keeps
+        /// them; the presenter reads the Tag's prefix and takes the name from the Text.
+        /// </summary>
+        private void ListNamesInMenu(ToolStripMenuItem menu, int fixedItems, string prefix, string[] names)
+        {
+            while (menu.DropDownItems.Count > fixedItems)
+            {
+                menu.DropDownItems.RemoveAt(fixedItems);
+            }
+            foreach (string name in names)
+            {
+                ToolStripMenuItem menuItem;
+                menu.DropDownItems.Add(menuItem = new ToolStripMenuItem(name));
+                menuItem.Name = String.Format("{0}_{1}", prefix, name.Replace(" ", String.Empty));
+                menuItem.Tag = String.Format("{0}_{1}", prefix, name);
+                menuItem.Click += new EventHandler(this.MenuItem_Click);
+            }
         }
 
         private CampaignManagerPresenter Presenter { get; set; }
@@ -200,6 +261,10 @@ namespace CampaignManager
             this.CharactersMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.NewCharacterMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.CharacterSeperator = new System.Windows.Forms.ToolStripSeparator();
+            this.MonstersMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.NewMonsterMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.ImportMonsterMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.MonsterSeperator = new System.Windows.Forms.ToolStripSeparator();
             this.RacesMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.NewRaceMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.RaceSeperator = new System.Windows.Forms.ToolStripSeparator();
@@ -234,6 +299,7 @@ namespace CampaignManager
             this.CampaignMenu,
             this.HelpMenu,
             this.CharactersMenu,
+            this.MonstersMenu,
             this.RacesMenu,
             this.ClassesMenu,
             this.FeatsMenu,
@@ -285,18 +351,50 @@ namespace CampaignManager
             this.CharactersMenu.Name = "CharactersMenu";
             this.CharactersMenu.Size = new System.Drawing.Size(72, 20);
             this.CharactersMenu.Text = "Characters";
-            this.CharactersMenu.Visible = false;
             // 
             // NewCharacterMenu
             // 
             this.NewCharacterMenu.Name = "NewCharacterMenu";
             this.NewCharacterMenu.Size = new System.Drawing.Size(118, 22);
-            this.NewCharacterMenu.Text = "New...";
+            this.NewCharacterMenu.Tag = "ImportPlayerCharacter";
+            this.NewCharacterMenu.Text = "Import...";
+            this.NewCharacterMenu.Click += new System.EventHandler(this.MenuItem_Click);
             // 
             // CharacterSeperator
             // 
             this.CharacterSeperator.Name = "CharacterSeperator";
             this.CharacterSeperator.Size = new System.Drawing.Size(115, 6);
+            // 
+            // MonstersMenu
+            // 
+            this.MonstersMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.NewMonsterMenu,
+            this.ImportMonsterMenu,
+            this.MonsterSeperator});
+            this.MonstersMenu.Name = "MonstersMenu";
+            this.MonstersMenu.Size = new System.Drawing.Size(65, 20);
+            this.MonstersMenu.Text = "Monsters";
+            // 
+            // NewMonsterMenu
+            // 
+            this.NewMonsterMenu.Name = "NewMonsterMenu";
+            this.NewMonsterMenu.Size = new System.Drawing.Size(118, 22);
+            this.NewMonsterMenu.Tag = "NewMonster";
+            this.NewMonsterMenu.Text = "New...";
+            this.NewMonsterMenu.Click += new System.EventHandler(this.MenuItem_Click);
+            // 
+            // ImportMonsterMenu
+            // 
+            this.ImportMonsterMenu.Name = "ImportMonsterMenu";
+            this.ImportMonsterMenu.Size = new System.Drawing.Size(118, 22);
+            this.ImportMonsterMenu.Tag = "ImportMonster";
+            this.ImportMonsterMenu.Text = "Import...";
+            this.ImportMonsterMenu.Click += new System.EventHandler(this.MenuItem_Click);
+            // 
+            // MonsterSeperator
+            // 
+            this.MonsterSeperator.Name = "MonsterSeperator";
+            this.MonsterSeperator.Size = new System.Drawing.Size(115, 6);
             // 
             // RacesMenu
             // 

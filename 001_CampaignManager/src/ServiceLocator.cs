@@ -11,6 +11,8 @@ namespace CampaignManager
     {
         private static ICharacterRepository _characterRepository = null;
         private static ICombatantRepository _combatantRepository = null;
+        private static IPlayerCharacterRepository _playerCharacterRepository = null;
+        private static IMonsterRepository _monsterRepository = null;
         
         public static ICharacterRepository CharacterRepository
         {
@@ -33,6 +35,30 @@ namespace CampaignManager
                     _combatantRepository = new CombatantRepository();
                 }
                 return _combatantRepository;
+            }
+        }
+
+        public static IPlayerCharacterRepository PlayerCharacterRepository
+        {
+            get
+            {
+                if (null == _playerCharacterRepository)
+                {
+                    _playerCharacterRepository = new PlayerCharacterRepository();
+                }
+                return _playerCharacterRepository;
+            }
+        }
+
+        public static IMonsterRepository MonsterRepository
+        {
+            get
+            {
+                if (null == _monsterRepository)
+                {
+                    _monsterRepository = new MonsterRepository();
+                }
+                return _monsterRepository;
             }
         }
     }

@@ -1,0 +1,99 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using CampaignManagerControlLibrary;
+using Xunit;
+
+namespace CampaignManager.Tests
+{
+    public class MainWindowTests : WorkingFolder
+    {
+        private readonly global::CampaignManager.CampaignManager _window = new global::CampaignManager.CampaignManager();
+        private readonly TabControl _tabs;
+
+        public MainWindowTests()
+        {
+            SavePlayerCharacter();
+            SaveMonster("Goblin", 20, 2);
+            _window.Show();
+            Application.DoEvents();
+            _tabs = Gui.Find<TabControl>(_window, "MainTabControl");
+        }
+
+        public override void Dispose()
+        {
+            _window.Dispose();
+            base.Dispose();
+        }
+
+        private ToolStripMenuItem MenuItem(string name)
+        {
+            return AllItems(_window.MainMenuStrip.Items).Single(item => item.Name == name);
+        }
+
+        private static IEnumerable<ToolStripMenuItem> AllItems(ToolStripItemCollection items)
+        {
+            return items.OfType<ToolStripMenuItem>().SelectMany(item => new[] { item }.Concat(AllItems(item.DropDownItems)));
+        }
+
+        private void Click(string menuItemName)
+        {
+            MenuItem(menuItemName).PerformClick();
+            Application.DoEvents();
+        }
+
+        private string[] MonsterEntries
+        {
+            get { return MenuItem("MonstersMenu").DropDownItems.Cast<ToolStripItem>().Skip(3).Select(item => item.Text).ToArray(); }
+        }
+
+        [Fact]
+        public void TheMenusListTheSavedCharactersAndMonsters()
+        {
+            Assert.Equal(new[] { "Ann Lee" }, _window.CharacterNames);
+            Assert.Equal(new[] { "Goblin" }, MonsterEntries);
+        }
+
+        [Fact]
+        public void StartNewEncounterOpensOneCombatTrackerTab()
+        {
+            Click("NewEncounterMenu");
+            Click("NewEncounterMenu");
+
+            Assert.Equal(new[] { "Combat Tracker" }, _tabs.TabPages.Cast<TabPage>().Select(tab => tab.Text));
+            Assert.IsType<CombatEncounterControl>(_tabs.TabPages[0].Controls[0]);
+            Assert.True(_window.CloseButtonVisible);
+        }
+
+        [Fact]
+        public void TheCharacterAndMonsterEntriesOpenTheirEditors()
+        {
+            Click("PlayerCharacter_AnnLee");
+            Click("Monster_Goblin");
+
+            Assert.Equal(new[] { "Ann Lee", "Goblin" }, _tabs.TabPages.Cast<TabPage>().Select(tab => tab.Text));
+            Assert.Equal("41", Gui.Find<TextBox>(_tabs.TabPages[0], "HitPointsTextbox").Text);
+            Assert.Equal(20, Gui.Find<NumericUpDown>(_tabs.TabPages[1], "HitPointsNumeric").Value);
+        }
+
+        [Fact]
+        public void ANewMonsterSavedInItsTabIsListedOnceTheTabClosesAndXHidesWithTheLastTab()
+        {
+            Click("NewEncounterMenu");
+            Click("NewMonsterMenu");
+            _tabs.SelectedIndex = 1;
+            TabPage editor = _tabs.SelectedTab;
+            Assert.Equal(0, Gui.Find<NumericUpDown>(editor, "HitPointsNumeric").Value);
+            Gui.Find<TextBox>(editor, "SaveAsNameTextbox").Text = "Orc";
+            Gui.Click(editor, "SaveButton");
+            Assert.Equal(new[] { "Goblin" }, MonsterEntries);
+
+            Gui.Click(_window, "CloseTabButton");
+            Assert.Equal(new[] { "Goblin", "Orc" }, MonsterEntries);
+            Assert.True(_window.CloseButtonVisible);
+            Gui.Click(_window, "CloseTabButton");
+            Assert.Equal(0, _window.TabCount);
+            Assert.False(_window.CloseButtonVisible);
+        }
+    }
+}
