@@ -33,7 +33,7 @@ namespace CampaignManager.Tests
 
         /// <summary>
         /// Once the next modal dialog is open, types the value (when given) into it and clicks the
-        /// named button.
+        /// named button, or its first button when no name is given (a message box's OK).
         /// </summary>
         public static void AnswerNextDialog(string buttonName, object value = null)
         {
@@ -46,7 +46,7 @@ namespace CampaignManager.Tests
                 Control valueControl = dialog.Controls.Cast<Control>().FirstOrDefault(control => control is TextBox || control is NumericUpDown);
                 if (value is decimal number) ((NumericUpDown)valueControl).Value = number;
                 else if (value != null) valueControl.Text = value.ToString();
-                Find<Button>(dialog, buttonName).PerformClick();
+                (buttonName == null ? dialog.Controls.OfType<Button>().First() : Find<Button>(dialog, buttonName)).PerformClick();
             };
             timer.Start();
         }

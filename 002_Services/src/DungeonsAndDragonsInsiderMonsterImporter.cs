@@ -1,12 +1,22 @@
 using DnD4e;
 using Services.Interfaces;
 using System;
+using System.Configuration;
 using System.Net;
 
 namespace Services
 {
 	public class DungeonsAndDragonsInsiderMonsterImporter : IDungeonsAndDragonsInsiderMonsterImporter
 	{
+		/// <summary>
+		/// The compendium's base address: the appSettings key "CompendiumUrl", or the online address
+		/// when the key is absent.
+		/// </summary>
+		private static string CompendiumUrl
+		{
+			get { return ConfigurationManager.AppSettings["CompendiumUrl"] ?? "http://ww2.wizards.com/dnd/insider/"; }
+		}
+
 		public Monster CreateMonsterFromHtmlString(string monsterText)
 		{
 			// Dropping line breaks and whitespace beside tags lets labels like "<b>AC</b>" and
@@ -38,7 +48,7 @@ namespace Services
 		public string GetMonsterDataById(int monsterId)
 		{
 			WebClient client = new WebClient();
-			string monsterUrl = string.Format("http://ww2.wizards.com/dnd/insider/monster.aspx?id={0}", monsterId);
+			string monsterUrl = string.Format("{0}monster.aspx?id={1}", CompendiumUrl, monsterId);
 			string monsterHtml = client.DownloadString(monsterUrl);
 			// Adding 18 skips past the opening detail div tag plus one more character, so the text
 			// starts inside the block.
@@ -54,7 +64,7 @@ namespace Services
 		public int GetMonsterIdByName(string monsterName)
 		{
 			WebClient client = new WebClient();
-			string monsterDescriptionUrl = string.Format("http://ww2.wizards.com/dnd/insider/database.aspx?searchterm=%20{0}", monsterName);
+			string monsterDescriptionUrl = string.Format("{0}database.aspx?searchterm=%20{1}", CompendiumUrl, monsterName);
 			string searchResultsText = client.DownloadString(monsterDescriptionUrl);
 
 			// Matches only a result whose link text equals the name exactly; the id is taken from
