@@ -65,11 +65,14 @@ namespace CampaignManager.Tests
         [Fact]
         public void MonstersImportFromTheMainWindowIsSavedListedAndOpened()
         {
+            // The folders that the program made when it first ran here.
+            Directory.CreateDirectory("Characters");
+            Directory.CreateDirectory("Monsters");
             using (var window = new global::CampaignManager.CampaignManager())
             {
                 window.Show();
                 Application.DoEvents();
-                var import = window.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(item => item.Name == "MonstersMenu").DropDownItems[1];
+                var import = Gui.MenuItem(window, "ImportMonsterMenu");
 
                 Gui.AnswerNextDialog("OkButton", " Cave Bear ");
                 import.PerformClick();

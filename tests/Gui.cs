@@ -1,4 +1,4 @@
-using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -23,6 +23,16 @@ namespace CampaignManager.Tests
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        public static ToolStripMenuItem MenuItem(Form window, string name)
+        {
+            return AllItems(window.MainMenuStrip.Items).Single(item => item.Name == name);
+        }
+
+        private static IEnumerable<ToolStripMenuItem> AllItems(ToolStripItemCollection items)
+        {
+            return items.OfType<ToolStripMenuItem>().SelectMany(item => new[] { item }.Concat(AllItems(item.DropDownItems)));
         }
 
         public static void Click(Control parent, string buttonName)

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using CampaignManagerControlLibrary;
@@ -26,25 +25,15 @@ namespace CampaignManager.Tests
             base.Dispose();
         }
 
-        private ToolStripMenuItem MenuItem(string name)
-        {
-            return AllItems(_window.MainMenuStrip.Items).Single(item => item.Name == name);
-        }
-
-        private static IEnumerable<ToolStripMenuItem> AllItems(ToolStripItemCollection items)
-        {
-            return items.OfType<ToolStripMenuItem>().SelectMany(item => new[] { item }.Concat(AllItems(item.DropDownItems)));
-        }
-
         private void Click(string menuItemName)
         {
-            MenuItem(menuItemName).PerformClick();
+            Gui.MenuItem(_window, menuItemName).PerformClick();
             Application.DoEvents();
         }
 
         private string[] MonsterEntries
         {
-            get { return MenuItem("MonstersMenu").DropDownItems.Cast<ToolStripItem>().Skip(3).Select(item => item.Text).ToArray(); }
+            get { return Gui.MenuItem(_window, "MonstersMenu").DropDownItems.Cast<ToolStripItem>().Skip(3).Select(item => item.Text).ToArray(); }
         }
 
         [Fact]
