@@ -36,7 +36,7 @@ namespace CampaignManager.Tests
         private void AddGoblins(string button, int count)
         {
             Gui.Find<ComboBox>(_tracker, "AvailableCombatantsList").SelectedIndex = 0;
-            Gui.AnswerNextDialog("OkButton", (decimal)count);
+            Gui.AnswerNextDialog("OK", (decimal)count);
             Gui.Click(_tracker, button);
         }
 
@@ -85,23 +85,23 @@ namespace CampaignManager.Tests
             goblin.TemporaryHitPoints = 5;
             _tracker.SelectedCombatant = goblin;
 
-            Gui.AnswerNextDialog("OkButton", 8m);
+            Gui.AnswerNextDialog("OK", 8m);
             Gui.Click(_tracker, "DamageCombatant");
             Assert.Equal(new[] { 0, 17 }, new[] { goblin.TemporaryHitPoints, _tracker.SelectedCombatantCurrentHitPoints });
             Assert.False(goblin.Bloodied);
-            Gui.AnswerNextDialog("OkButton", 10m);
+            Gui.AnswerNextDialog("OK", 10m);
             Gui.Click(_tracker, "DamageCombatant");
             Assert.True(goblin.Bloodied);
-            Gui.AnswerNextDialog("OkButton", 2m);
+            Gui.AnswerNextDialog("OK", 2m);
             Gui.Click(_tracker, "HealCombatant");
             Assert.Equal(9, goblin.CurrentHitPoints);
-            Gui.AnswerNextDialog("CancelDialogButton", 5m);
+            Gui.AnswerNextDialog("Cancel", 5m);
             Gui.Click(_tracker, "HealCombatant");
             Assert.Equal(9, goblin.CurrentHitPoints);
 
             PlayerCharacter ann = Combatants.OfType<PlayerCharacter>().Single();
             _tracker.SelectedCombatant = ann;
-            Gui.AnswerNextDialog("OkButton", 15m);
+            Gui.AnswerNextDialog("OK", 15m);
             Gui.Click(_tracker, "DamageCombatant");
             Gui.Click(_tracker, "SpendHealingSurge");
             Assert.Equal(36, ann.CurrentHitPoints);
@@ -150,13 +150,13 @@ namespace CampaignManager.Tests
         [Fact]
         public void ThePromptsGiveTheValueOnOkAndNothingOnCancel()
         {
-            Gui.AnswerNextDialog("OkButton", "Goblin Archer");
+            Gui.AnswerNextDialog("OK", "Goblin Archer");
             Assert.Equal("Goblin Archer", ModalStringPicker.GetString("Import", "Name:", string.Empty, 400));
-            Gui.AnswerNextDialog("CancelDialogButton", "Goblin Archer");
+            Gui.AnswerNextDialog("Cancel", "Goblin Archer");
             Assert.Equal(string.Empty, ModalStringPicker.GetString("Import", "Name:", "Orc", 400));
-            Gui.AnswerNextDialog("OkButton", 7m);
+            Gui.AnswerNextDialog("OK", 7m);
             Assert.Equal(7m, ModalNumberPicker.GetNumber("Add", "How many:", 1, 50, 1, 400));
-            Gui.AnswerNextDialog("CancelDialogButton");
+            Gui.AnswerNextDialog("Cancel");
             Assert.Equal(0m, ModalNumberPicker.GetNumber("Add", "How many:", 1, 50, 3, 400));
         }
     }

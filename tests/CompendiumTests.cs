@@ -74,7 +74,7 @@ namespace CampaignManager.Tests
                 Application.DoEvents();
                 var import = Gui.MenuItem(window, "ImportMonsterMenu");
 
-                Gui.AnswerNextDialog("OkButton", " Cave Bear ");
+                Gui.AnswerNextDialog("OK", " Cave Bear ");
                 import.PerformClick();
                 Application.DoEvents();
 
@@ -83,8 +83,7 @@ namespace CampaignManager.Tests
                 TabPage tab = Gui.Find<TabControl>(window, "MainTabControl").TabPages.Cast<TabPage>().Single();
                 Assert.Equal(172, Gui.Find<NumericUpDown>(tab, "HitPointsNumeric").Value);
 
-                Gui.AnswerNextDialog("OkButton", "Red Dragon");
-                Gui.AnswerNextDialog(null);
+                Gui.AnswerNextDialog("OK", "Red Dragon", () => Gui.AnswerNextDialog("OK"));
                 import.PerformClick();
                 Application.DoEvents();
 

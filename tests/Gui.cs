@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -41,22 +42,35 @@ namespace CampaignManager.Tests
             Application.DoEvents();
         }
 
+        private static Form _lastAnswered;
+
         /// <summary>
-        /// Once the next modal dialog is open, types the value (when given) into it and clicks the
-        /// named button, or its first button when no name is given (a message box's OK).
+        /// Once the next modal dialog is open, types the value (when given) into its text, number
+        /// or file name box and clicks the button with the given text, again until the dialog has
+        /// closed; then makes the next answer.
         /// </summary>
-        public static void AnswerNextDialog(string buttonName, object value = null)
+        public static void AnswerNextDialog(string buttonText, object value = null, Action then = null)
         {
-            var timer = new Timer { Interval = 50 };
+            var timer = new Timer { Interval = 100 };
+            Form dialog = null;
             timer.Tick += (sender, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Modal);
-                if (dialog == null) return;
-                timer.Stop();
-                Control valueControl = dialog.Controls.Cast<Control>().FirstOrDefault(control => control is TextBox || control is NumericUpDown);
+                if (dialog == null)
+                {
+                    dialog = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Modal && form != _lastAnswered);
+                    if (dialog == null) return;
+                    _lastAnswered = dialog;
+                }
+                else if (!dialog.Visible)
+                {
+                    timer.Stop();
+                    then?.Invoke();
+                    return;
+                }
+                Control valueControl = dialog.Controls.Cast<Control>().FirstOrDefault(control => control is TextBox || control is NumericUpDown || (control as ComboBox)?.DropDownStyle == ComboBoxStyle.DropDown);
                 if (value is decimal number) ((NumericUpDown)valueControl).Value = number;
                 else if (value != null) valueControl.Text = value.ToString();
-                (buttonName == null ? dialog.Controls.OfType<Button>().First() : Find<Button>(dialog, buttonName)).PerformClick();
+                dialog.Controls.OfType<Button>().First(button => button.Text == buttonText).PerformClick();
             };
             timer.Start();
         }

@@ -1,6 +1,9 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CampaignManagerControlLibrary;
+using Repositories;
 using Xunit;
 
 namespace CampaignManager.Tests
@@ -41,6 +44,23 @@ namespace CampaignManager.Tests
         {
             Assert.Equal(new[] { "Ann Lee" }, _window.CharacterNames);
             Assert.Equal(new[] { "Goblin" }, MonsterEntries);
+        }
+
+        [Fact]
+        public void ImportingACharacterFileSavesItAndOpensItsSheetAndNoFileAlerts()
+        {
+            // Mono's file dialog remembers its last folder here, and hangs on opening a folder that
+            // is gone, such as an earlier test's working folder.
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config"));
+            Gui.AnswerNextDialog("Open", Path.Combine(DataFolder, "Ann.dnd4e"));
+            Click("NewCharacterMenu");
+
+            Assert.Equal("Human", new PlayerCharacterRepository().GetByName("Ann Lee").Race.Name);
+            Assert.Equal("Fighter", Gui.Find<TextBox>(_tabs.TabPages.Cast<TabPage>().Single(), "ClassNameTextbox").Text);
+
+            Gui.AnswerNextDialog("Cancel", null, () => Gui.AnswerNextDialog("OK"));
+            Click("NewCharacterMenu");
+            Assert.Equal(1, _window.TabCount);
         }
 
         [Fact]

@@ -19,6 +19,25 @@ namespace CampaignManager.Tests
             Assert.Equal(level, new Character { ExperiencePoints = experiencePoints }.Level);
         }
 
+        [Fact]
+        public void TheOlderCharacterDerivesHitPointsSurgesAndDefenses()
+        {
+            var character = new Character(10, 14, 16, 10, 10, 10) { ExperiencePoints = 2250 };
+            character.Class.InitialHitPoints = 12;
+            character.Class.HitPointsPerLevel = 5;
+            character.Class.HealingSurges = 7;
+
+            Assert.Equal(41, character.HitPoints);
+            Assert.Equal(20, character.BloodiedHitPoints);
+            Assert.Equal(9, character.HealingSurges);
+            Assert.Equal(10, character.HealingSurgeValue);
+            character.Race.HealingSurgeConstitutionBonus = true;
+            Assert.Equal(12, character.HealingSurgeValue);
+            Assert.Equal(new[] { 14, 14, 13, 11 }, new[] { character.ArmorClass, character.ReflexDefense, character.FortitudeDefense, character.WillpowerDefense });
+            character.Armor = new DnD4e.Equipment.Armor(6) { ArmorGroup = ArmorGroup.Plate };
+            Assert.Equal(17, character.ArmorClass);
+        }
+
         [Theory]
         [InlineData(16, 3)]
         [InlineData(10, 0)]
