@@ -10,13 +10,19 @@ namespace CampaignManager.Tests
 {
     public class MainWindowTests : WorkingFolder
     {
-        private readonly global::CampaignManager.CampaignManager _window = new global::CampaignManager.CampaignManager();
-        private readonly TabControl _tabs;
+        private global::CampaignManager.CampaignManager _window;
+        private TabControl _tabs;
 
         public MainWindowTests()
         {
             SavePlayerCharacter();
             SaveMonster("Goblin", 20, 2);
+            ShowWindow();
+        }
+
+        private void ShowWindow()
+        {
+            _window = new global::CampaignManager.CampaignManager();
             _window.Show();
             Application.DoEvents();
             _tabs = Gui.Find<TabControl>(_window, "MainTabControl");
@@ -47,8 +53,12 @@ namespace CampaignManager.Tests
         }
 
         [Fact]
-        public void ImportingACharacterFileSavesItAndOpensItsSheetAndNoFileAlerts()
+        public void ImportingACharacterFileSavesItListsItAndOpensItsSheetAndNoFileAlerts()
         {
+            File.Delete(Path.Combine("Characters", "Ann Lee.pc"));
+            _window.Dispose();
+            ShowWindow();
+            Assert.Empty(_window.CharacterNames);
             // Mono's file dialog remembers its last folder here, and hangs on opening a folder that
             // is gone, such as an earlier test's working folder.
             File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config"));
@@ -56,6 +66,7 @@ namespace CampaignManager.Tests
             Click("NewCharacterMenu");
 
             Assert.Equal("Human", new PlayerCharacterRepository().GetByName("Ann Lee").Race.Name);
+            Assert.Equal(new[] { "Ann Lee" }, _window.CharacterNames);
             Assert.Equal("Fighter", Gui.Find<TextBox>(_tabs.TabPages.Cast<TabPage>().Single(), "ClassNameTextbox").Text);
 
             Gui.AnswerNextDialog("Cancel", null, () => Gui.AnswerNextDialog("OK"));

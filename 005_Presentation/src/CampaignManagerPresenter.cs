@@ -138,6 +138,7 @@ namespace Presentation
                 if (newPlayer != default(PlayerCharacter))
                 {
                     PlayerCharacterRepository.Save(newPlayer);
+                    DisplayPlayerCharacters();
                     View.AddPlayerCharacterEditorTab(newPlayer.Name);
                 }
                 else
