@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CampaignManagerControlLibrary;
@@ -46,6 +47,20 @@ namespace CampaignManager.Tests
             var available = Gui.Find<ComboBox>(_tracker, "AvailableCombatantsList").Items.Cast<ICombatant>();
             Assert.Equal(new[] { "Goblin", "Orc" }, available.Select(monster => monster.Name));
             Assert.Equal(new[] { "Ann Lee" }, Combatants.Select(combatant => combatant.DisplayName));
+        }
+
+        [Fact]
+        public void TheAddButtonsDoNothingWhenNoMonsterIsSaved()
+        {
+            foreach (string file in Directory.GetFiles("Monsters")) File.Delete(file);
+            var tracker = new CombatEncounterControl(new PlayerCharacterRepository(), new MonsterRepository());
+            using (Gui.Show(tracker))
+            {
+                Gui.Click(tracker, "AddCombatantButton");
+                Gui.Click(tracker, "AddMultiple");
+                Gui.Click(tracker, "AddMultipleSameInit");
+                Assert.Equal(1, tracker.TotalCombatants);
+            }
         }
 
         [Fact]

@@ -37,6 +37,13 @@ namespace CampaignManager.Tests
             Assert.Equal(11, saved.ArmorClassDefense);
             Assert.Equal(36, saved.HitPoints);
             Assert.Equal(ArmorWeight.Heavy, saved.Armor.ArmorWeight);
+
+            sheet = new PlayerCharacterControl("Ann Lee", new PlayerCharacterRepository());
+            using (Gui.Show(sheet))
+            {
+                Gui.Click(sheet, "SaveButton");
+            }
+            Assert.Equal(ArmorWeight.Heavy, new PlayerCharacterRepository().GetByName("Ann Lee").Armor.ArmorWeight);
         }
 
         [Fact]

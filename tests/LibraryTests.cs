@@ -31,7 +31,7 @@ namespace CampaignManager.Tests
         [Fact]
         public void APlayerCharacterIsSavedListedAndLoaded()
         {
-            SavePlayerCharacter();
+            PlayerCharacter saved = SavePlayerCharacter();
             var repository = new PlayerCharacterRepository();
 
             Assert.Equal(new[] { "Ann Lee" }, repository.GetPlayerCharacterNames());
@@ -41,6 +41,8 @@ namespace CampaignManager.Tests
             Assert.Equal(15, pc.FortitudeDefense);
             Assert.Equal(14, pc.ArmorClassDefense);
             Assert.True(pc.AcrobaticsTraining);
+            Assert.Equal(saved, pc);
+            Assert.Equal(saved.GetHashCode(), pc.GetHashCode());
         }
 
         [Fact]
@@ -74,8 +76,10 @@ namespace CampaignManager.Tests
         public void TheOlderRepositoriesSaveListAndLoad()
         {
             var characters = new CharacterRepository();
-            characters.Save(new Character(10, 14, 10, 10, 10, 10) { Name = "Old Bob", ExperiencePoints = 1000 });
+            var bob = new Character(10, 14, 10, 10, 10, 10) { Name = "Old Bob", ExperiencePoints = 1000 };
+            characters.Save(bob);
             Assert.Equal(new[] { "Old Bob" }, characters.GetAllCharacterNames());
+            Assert.Equal(bob, characters.GetByName("Old Bob"));
             Assert.Equal(2, characters.GetByName("Old Bob").Level);
 
             var races = new RaceRepository();
@@ -84,9 +88,10 @@ namespace CampaignManager.Tests
             Assert.Single(races.GetAll());
 
             var combatants = new CombatantRepository();
-            combatants.Save(new Combatant { Name = "Orc", HitPoints = 30, AttackPowers = "Axe", Conditions = string.Empty, Tactics = string.Empty });
+            combatants.Save(new Combatant { Name = "Orc", HitPoints = 30, AttackPowers = "Axe" });
             combatants.Save(new Combatant { Name = "Hero", PlayerCharacter = true, HitPoints = 20, AttackPowers = "Sword", Conditions = string.Empty, Tactics = string.Empty });
             Assert.Equal(new[] { "Orc" }, combatants.GetCombatantNames());
+            Assert.Equal(new[] { "Hero" }, combatants.GetPlayerCharacterNames());
             Assert.Equal(30, combatants.GetByName("Orc").HitPoints);
             Assert.Equal(20, combatants.GetByName("Hero").HitPoints);
         }

@@ -78,10 +78,13 @@ namespace CampaignManager.Tests
         public void StartNewEncounterOpensOneCombatTrackerTab()
         {
             Click("NewEncounterMenu");
+            Click("NewMonsterMenu");
+            _tabs.SelectedIndex = 1;
             Click("NewEncounterMenu");
 
-            Assert.Equal(new[] { "Combat Tracker" }, _tabs.TabPages.Cast<TabPage>().Select(tab => tab.Text));
+            Assert.Equal(new[] { "Combat Tracker", "New Monster" }, _tabs.TabPages.Cast<TabPage>().Select(tab => tab.Text));
             Assert.IsType<CombatEncounterControl>(_tabs.TabPages[0].Controls[0]);
+            Assert.Equal("CombatTracker", _window.SelectedTabName);
             Assert.True(_window.CloseButtonVisible);
         }
 
@@ -90,10 +93,18 @@ namespace CampaignManager.Tests
         {
             Click("PlayerCharacter_AnnLee");
             Click("Monster_Goblin");
+            Click("Monster_Goblin");
 
-            Assert.Equal(new[] { "Ann Lee", "Goblin" }, _tabs.TabPages.Cast<TabPage>().Select(tab => tab.Text));
+            Assert.Equal(new[] { "Ann Lee", "Goblin", "Goblin" }, _tabs.TabPages.Cast<TabPage>().Select(tab => tab.Text));
             Assert.Equal("41", Gui.Find<TextBox>(_tabs.TabPages[0], "HitPointsTextbox").Text);
             Assert.Equal(20, Gui.Find<NumericUpDown>(_tabs.TabPages[1], "HitPointsNumeric").Value);
+            Assert.Equal(20, Gui.Find<NumericUpDown>(_tabs.TabPages[2], "HitPointsNumeric").Value);
+
+            TabPage firstGoblin = _tabs.TabPages[1];
+            _tabs.SelectedIndex = 2;
+            Gui.Click(_window, "CloseTabButton");
+            Assert.Equal(new[] { "Ann Lee", "Goblin" }, _tabs.TabPages.Cast<TabPage>().Select(tab => tab.Text));
+            Assert.Same(firstGoblin, _tabs.TabPages[1]);
         }
 
         [Fact]

@@ -162,11 +162,11 @@ namespace CampaignManager
         public void AddPlayerCharacterEditorTab(string characterName)
         {
             // The tab key drops spaces, so "Sir Bob" becomes "CharacterSirBobTab". Names differing
-            // only by spaces share one key.
+            // only by spaces share one key, so the control goes into the page just added.
             var tabName = String.Format("Character{0}Tab", characterName.Replace(" ", String.Empty));
             this.MainTabControl.TabPages.Add(tabName, characterName);
             var control = new PlayerCharacterControl(characterName, ServiceLocator.PlayerCharacterRepository);
-            this.MainTabControl.TabPages[tabName].Controls.Add(control);
+            this.MainTabControl.TabPages[this.MainTabControl.TabPages.Count - 1].Controls.Add(control);
             control.Dock = DockStyle.Fill;
         }
 
@@ -176,7 +176,7 @@ namespace CampaignManager
             // adding another.
             if (this.MainTabControl.TabPages.ContainsKey("CombatTracker"))
             {
-                this.MainTabControl.TabPages[this.MainTabControl.TabPages.IndexOfKey("CombatTracker")].Focus();
+                this.MainTabControl.SelectedIndex = this.MainTabControl.TabPages.IndexOfKey("CombatTracker");
                 return;
             }
             // "CombatTracker" is both the tab key and the Tag of NewEncounterMenu.
@@ -189,11 +189,12 @@ namespace CampaignManager
         public void AddMonsterEditorTab(string monsterName)
         {
             // The key starts with "Monster_", so closing the tab reloads the Monsters menu. An
-            // empty name is a new monster.
+            // empty name is a new monster. A key can repeat, so the control goes into the page just
+            // added.
             var tabName = String.Format("Monster_{0}", monsterName.Replace(" ", String.Empty));
             this.MainTabControl.TabPages.Add(tabName, String.IsNullOrEmpty(monsterName) ? "New Monster" : monsterName);
             var control = new MonsterControl(monsterName, ServiceLocator.MonsterRepository);
-            this.MainTabControl.TabPages[tabName].Controls.Add(control);
+            this.MainTabControl.TabPages[this.MainTabControl.TabPages.Count - 1].Controls.Add(control);
             control.Dock = DockStyle.Fill;
         }
 
@@ -231,9 +232,14 @@ namespace CampaignManager
 
         public void RemoveTab(string tabName)
         {
-            // Unknown or empty keys are ignored.
+            // Unknown or empty keys are ignored. Of the pages sharing the key, the selected one is
+            // removed, and disposed with the control it hosts.
             if (this.MainTabControl.TabPages.ContainsKey(tabName))
-                this.MainTabControl.TabPages.RemoveByKey(tabName);
+            {
+                TabPage tabPage = (this.SelectedTabName == tabName) ? this.MainTabControl.SelectedTab : this.MainTabControl.TabPages[tabName];
+                this.MainTabControl.TabPages.Remove(tabPage);
+                tabPage.Dispose();
+            }
         }
 
         #endregion Methods

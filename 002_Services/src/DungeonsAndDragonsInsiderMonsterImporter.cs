@@ -47,9 +47,12 @@ namespace Services
 
 		public string GetMonsterDataById(int monsterId)
 		{
-			WebClient client = new WebClient();
-			string monsterUrl = string.Format("{0}monster.aspx?id={1}", CompendiumUrl, monsterId);
-			string monsterHtml = client.DownloadString(monsterUrl);
+			string monsterHtml;
+			using (WebClient client = new WebClient())
+			{
+				string monsterUrl = string.Format("{0}monster.aspx?id={1}", CompendiumUrl, monsterId);
+				monsterHtml = client.DownloadString(monsterUrl);
+			}
 			// Adding 18 skips past the opening detail div tag plus one more character, so the text
 			// starts inside the block.
 			int indexOfDetailDiv = monsterHtml.IndexOf("<div id=\"detail\">") + 18;
@@ -63,9 +66,12 @@ namespace Services
 
 		public int GetMonsterIdByName(string monsterName)
 		{
-			WebClient client = new WebClient();
-			string monsterDescriptionUrl = string.Format("{0}database.aspx?searchterm=%20{1}", CompendiumUrl, monsterName);
-			string searchResultsText = client.DownloadString(monsterDescriptionUrl);
+			string searchResultsText;
+			using (WebClient client = new WebClient())
+			{
+				string monsterDescriptionUrl = string.Format("{0}database.aspx?searchterm=%20{1}", CompendiumUrl, monsterName);
+				searchResultsText = client.DownloadString(monsterDescriptionUrl);
+			}
 
 			// Matches only a result whose link text equals the name exactly; the id is taken from
 			// the nearest "id=" before it and runs up to the next "&".

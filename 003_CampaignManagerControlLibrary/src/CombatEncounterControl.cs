@@ -90,13 +90,13 @@ namespace CampaignManagerControlLibrary
                     {
                         // Existing rows are replaced in place instead of clearing the list. For
                         // example, with 5 rows shown and 3 new combatants, rows 0–2 are replaced
-                        // and rows 4 and 3 are then removed.
-                        CombatantsList.Items[index] = value[index];
-
+                        // and rows 4 and 3 are then removed. A row whose text changes is repainted.
                         if ( Presenter.FormatCombatantForDisplay(((ICombatant)CombatantsList.Items[index])) != Presenter.FormatCombatantForDisplay(value[index]) )
                         {
                             CombatantsList.Invalidate(CombatantsList.GetItemRectangle(index));
                         }
+
+                        CombatantsList.Items[index] = value[index];
                     }
                     else
                     {
@@ -402,19 +402,31 @@ namespace CampaignManagerControlLibrary
         #region Event handlers
         private void AddCombatantButton_Click(object sender, EventArgs e)
         {
+            // Nothing is added while no monster is available to choose.
+            if ( SelectedAvailableCombatant == null )
+            {
+                return;
+            }
             Presenter.AddMonster();
         }
 
         private void AddMultiple_Click(object sender, EventArgs e)
         {
-            // This reads DisplayName from the chosen monster, so it throws if no monster is
-            // available and SelectedAvailableCombatant is null.
+            // Nothing is added while no monster is available to choose.
+            if ( SelectedAvailableCombatant == null )
+            {
+                return;
+            }
             Presenter.AddMultipleMonsters(Convert.ToInt32(ModalNumberPicker.GetNumber("Add Multiple Monsters", string.Format("Enter the number of {0}s to add:", SelectedAvailableCombatant.DisplayName), 1, 50, 1, 400)));
         }
 
         private void AddMultipleSameInit_Click(object sender, EventArgs e)
         {
             // This matches AddMultiple_Click but calls the presenter's same-initiative variant.
+            if ( SelectedAvailableCombatant == null )
+            {
+                return;
+            }
             Presenter.AddMultipleMonstersSameInitiative(Convert.ToInt32(ModalNumberPicker.GetNumber("Add Multiple Monsters (with the same Initiative)", string.Format("Enter the number of {0}s to add:", SelectedAvailableCombatant.DisplayName), 1, 50, 1, 400)));
         }
 

@@ -18,5 +18,19 @@ namespace DnD4e
         {
             get { return (int)Math.Floor((Score - 10) / 2.0); }
         }
+
+        /// <summary>
+        /// Equal when every value is, so a copy read back from a file equals its original.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            var other = obj as Attribute;
+            return other != null && other.Name == Name && other.Score == Score;
+        }
+
+        public override int GetHashCode()
+        {
+            return Score;
+        }
     }
 }

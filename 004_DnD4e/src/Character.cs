@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
@@ -525,9 +526,8 @@ namespace DnD4e
                 hashCode = (hashCode * 397) ^ (Intelligence != null ? Intelligence.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (Name != null ? Name.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (ParagonPath != null ? ParagonPath.GetHashCode() : 0);
-                // The List's own hash is by reference, which matches Equals comparing Powers by
-                // reference.
-                hashCode = (hashCode * 397) ^ (Powers != null ? Powers.GetHashCode() : 0);
+                // Equals compares Powers item by item, so the count is hashed.
+                hashCode = (hashCode * 397) ^ (Powers != null ? Powers.Count : 0);
                 hashCode = (hashCode * 397) ^ (Race != null ? Race.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (SpeedAdditional != null ? SpeedAdditional.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (Strength != null ? Strength.GetHashCode() : 0);
@@ -545,9 +545,8 @@ namespace DnD4e
             if (ReferenceEquals(null, obj)) return false;
             if (ReferenceEquals(this, obj)) return true;
             // Derived values such as Level are left out, because they follow from the stored
-            // fields. Powers is compared by reference, so copies holding the same powers are not
-            // equal.
-            return obj.Age == Age && Equals(obj.Alignment, Alignment) && Equals(obj.Armor, Armor) && Equals(obj.Charisma, Charisma) && Equals(obj.Class, Class) && Equals(obj.Conditions, Conditions) && Equals(obj.Constitution, Constitution) && obj.CurrentHitPoints == CurrentHitPoints && Equals(obj.Dexterity, Dexterity) && Equals(obj.EpicDestiny, EpicDestiny) && obj.ExperiencePoints == ExperiencePoints && Equals(obj.Gender, Gender) && Equals(obj.Height, Height) && obj.InitiativeScore == InitiativeScore && Equals(obj.Intelligence, Intelligence) && Equals(obj.Name, Name) && Equals(obj.ParagonPath, ParagonPath) && Equals(obj.Powers, Powers) && Equals(obj.Race, Race) && Equals(obj.SpeedAdditional, SpeedAdditional) && Equals(obj.Strength, Strength) && obj.Weight == Weight && Equals(obj.Wisdom, Wisdom);
+            // fields. Powers is compared item by item.
+            return obj.Age == Age && Equals(obj.Alignment, Alignment) && Equals(obj.Armor, Armor) && Equals(obj.Charisma, Charisma) && Equals(obj.Class, Class) && Equals(obj.Conditions, Conditions) && Equals(obj.Constitution, Constitution) && obj.CurrentHitPoints == CurrentHitPoints && Equals(obj.Dexterity, Dexterity) && Equals(obj.EpicDestiny, EpicDestiny) && obj.ExperiencePoints == ExperiencePoints && Equals(obj.Gender, Gender) && Equals(obj.Height, Height) && obj.InitiativeScore == InitiativeScore && Equals(obj.Intelligence, Intelligence) && Equals(obj.Name, Name) && Equals(obj.ParagonPath, ParagonPath) && (Equals(obj.Powers, Powers) || obj.Powers != null && Powers != null && obj.Powers.SequenceEqual(Powers)) && Equals(obj.Race, Race) && Equals(obj.SpeedAdditional, SpeedAdditional) && Equals(obj.Strength, Strength) && obj.Weight == Weight && Equals(obj.Wisdom, Wisdom);
         }
 
         /// <summary>Equality test operator</summary>

@@ -9,5 +9,21 @@ namespace DnD4e
         public int FortitudeBonus { get; set; }
         public int ReflexBonus { get; set; }
         public int WillpowerBonus { get; set; }
+
+        /// <summary>
+        /// Equal when every value is, so a copy read back from a file equals its original.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            var other = obj as CharacterClass;
+            return other != null && other.Name == Name && other.InitialHitPoints == InitialHitPoints && other.HitPointsPerLevel == HitPointsPerLevel &&
+                   other.HealingSurges == HealingSurges && other.FortitudeBonus == FortitudeBonus && other.ReflexBonus == ReflexBonus &&
+                   other.WillpowerBonus == WillpowerBonus;
+        }
+
+        public override int GetHashCode()
+        {
+            return InitialHitPoints;
+        }
     }
 }

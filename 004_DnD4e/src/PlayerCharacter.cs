@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
 using DnD4e.Equipment;
@@ -64,8 +65,8 @@ namespace DnD4e
 			// Compares the stored current hit points and healing surges directly, not the clamped
 			// getters. Two characters whose getters would return the same values can still differ
 			// here. Any property added to this comparison must also be added to GetHashCode, or
-			// equal objects may hash differently.
-			return Equals( obj._powers, _powers ) && obj._currentHealingSurges == _currentHealingSurges &&
+			// equal objects may hash differently. The powers are compared item by item.
+			return _powers.SequenceEqual( obj._powers ) && obj._currentHealingSurges == _currentHealingSurges &&
 			       obj._currentHitPoints == _currentHitPoints && obj.AcrobaticsMiscBonus == AcrobaticsMiscBonus &&
 			       obj.AcrobaticsTraining.Equals( AcrobaticsTraining ) && obj.Age == Age && Equals( obj.Alignment, Alignment ) &&
 			       obj.ArcanaMiscBonus == ArcanaMiscBonus && obj.ArcanaTraining.Equals( ArcanaTraining ) && Equals( obj.Armor, Armor ) &&
@@ -137,7 +138,7 @@ namespace DnD4e
 			// Every value combined here is mutable. Changing a character while it is a dictionary
 			// key or a set member changes its hash and loses it. Multiplying by 397 overflows and
 			// wraps silently in the default unchecked context.
-			int result = ( _powers != null ? _powers.GetHashCode() : 0 );
+			int result = ( _powers != null ? _powers.Count : 0 );
 			result = ( result * 397 ) ^ _currentHealingSurges;
 			result = ( result * 397 ) ^ _currentHitPoints;
 			result = ( result * 397 ) ^ AcrobaticsMiscBonus;

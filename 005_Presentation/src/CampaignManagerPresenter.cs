@@ -82,8 +82,8 @@ namespace Presentation
             else if (itemId.StartsWith(IMPORT_MONSTER))
             {
                 IDungeonsAndDragonsInsiderMonsterImporter monsterImporter = new DungeonsAndDragonsInsiderMonsterImporter();
-                // The trimmed text is both the import source and the editor tab name, so the tab
-                // opens under exactly what was imported.
+                // The trimmed text is the import source; the editor tab opens under the name that the
+                // monster is saved as.
                 string source = View.MonsterToImport().Trim();
                 Monster newMonster = monsterImporter.ImportMonster(source);
                 // The importer signals failure with null; the repository is touched only on
@@ -92,7 +92,7 @@ namespace Presentation
                 {
                     MonsterRepository.Save(newMonster);
                     DisplayMonsters();
-                    View.AddMonsterEditorTab(source);
+                    View.AddMonsterEditorTab(newMonster.Name);
                 }
                 else
                 {

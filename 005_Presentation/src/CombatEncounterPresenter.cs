@@ -174,12 +174,16 @@ namespace Presentation
         public void DisplayAvailablePlayerCharacters()
         {
             // Drops every player character and reloads all of them from the repository, so the
-            // list holds fresh copies and not duplicates.
+            // list holds fresh copies and not duplicates. A name with no stored character is
+            // skipped.
             _combatants = Combatants.Where(combatant => (!typeof(PlayerCharacter).Equals(combatant.GetType()))).ToList();
             foreach (string playerCharacterName in PlayerCharacterRepository.GetPlayerCharacterNames())
             {
                 ICombatant playerCharacter = PlayerCharacterRepository.GetByName(playerCharacterName);
-                _combatants.Add(playerCharacter);
+                if (playerCharacter != default(PlayerCharacter))
+                {
+                    _combatants.Add(playerCharacter);
+                }
             }
 
             SortCombatants();

@@ -42,15 +42,14 @@ namespace Presentation
 			if (!PlayerCharacterRepository.GetPlayerCharacterNames().Contains(PlayerCharacterName)) return;
 
 			// This second load is a different object from the PlayerCharacter property filled in
-			// the constructor. Every push below reads from it except the hit-point push, which
-			// reads the constructor's instance.
+			// the constructor. Every push below reads from it.
 			var playerCharacter = PlayerCharacterRepository.GetByName(PlayerCharacterName);
 
 			// Each push reads totals that the character computes, such as defenses, skills and
 			// initiative. It only writes to the view and never changes the character.
 			PushBasicDataToView(playerCharacter);
 			PushAbilityDataToView(playerCharacter);
-			PushHitPointDataToView(PlayerCharacter);
+			PushHitPointDataToView(playerCharacter);
 			PushDefensesToView(playerCharacter);
 			PushSurgesToView(playerCharacter);
 			PushInitiativeToView(playerCharacter);

@@ -126,10 +126,10 @@ namespace Repositories
 				if (theResult != null) {
 					// XML reading turns stored line breaks into "\n", so multi-line fields are
 					// rebuilt with Environment.NewLine; for example "a\r\nb" comes back as "a\nb"
-					// and becomes "a\r\nb" again.
-					theResult.AttackPowers = theResult.AttackPowers.Replace("\n", Environment.NewLine);
-					theResult.Conditions = theResult.Conditions.Replace("\n", Environment.NewLine);
-					theResult.Tactics = theResult.Tactics.Replace("\n", Environment.NewLine);
+					// and becomes "a\r\nb" again. A field saved as null stays null.
+					theResult.AttackPowers = theResult.AttackPowers?.Replace("\n", Environment.NewLine);
+					theResult.Conditions = theResult.Conditions?.Replace("\n", Environment.NewLine);
+					theResult.Tactics = theResult.Tactics?.Replace("\n", Environment.NewLine);
 					return theResult;
 				}
 			}
@@ -151,7 +151,9 @@ namespace Repositories
 		
 		public ReadOnlyCollection<string> GetPlayerCharacterNames() {
 			List<string> theResult = new List<string>();
-			foreach (string theFile in Directory.GetFiles(string.Format("{0}s", CHARACTER_PATH))) {
+			// Only the combatant files that Save writes there; the character repositories' ".pc"
+			// files share the folder.
+			foreach (string theFile in Directory.GetFiles(string.Format("{0}s", CHARACTER_PATH), string.Format("*.{0}", COMBATANT_PATH_AND_EXTENSION.ToLower()))) {
 				FileInfo theFileInfo = new FileInfo(theFile);
 				theResult.Add(theFileInfo.Name.Replace(theFileInfo.Extension, string.Empty));
 			}

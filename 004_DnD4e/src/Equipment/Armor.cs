@@ -40,5 +40,19 @@ namespace DnD4e.Equipment
                 }
             }
         }
+
+        /// <summary>
+        /// Equal when every value is, so a copy read back from a file equals its original.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            var other = obj as Armor;
+            return other != null && other.ArmorBonus == ArmorBonus && other.ArmorGroup == ArmorGroup;
+        }
+
+        public override int GetHashCode()
+        {
+            return ArmorBonus;
+        }
     }
 }
