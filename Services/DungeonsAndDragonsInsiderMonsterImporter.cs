@@ -31,12 +31,12 @@ namespace Services
 			monster.Level = 1;
 			// Fallbacks: initiative 0, defenses 10, hit points 1 when a label or its number is
 			// absent.
-			monster.InitiativeModifier = ReadFlavorInt(monsterText, "Initiative", 0);
-			monster.ArmorClassDefense = ReadFlavorInt(monsterText, "AC", 10);
-			monster.FortitudeDefense = ReadFlavorInt(monsterText, "Fortitude", 10);
-			monster.ReflexDefense = ReadFlavorInt(monsterText, "Reflex", 10);
-			monster.WillpowerDefense = ReadFlavorInt(monsterText, "Will", 10);
-			monster.HitPoints = ReadFlavorInt(monsterText, "HP", 1);
+			monster.InitiativeModifier = ReadLabeledInt(monsterText, "Initiative", 0);
+			monster.ArmorClassDefense = ReadLabeledInt(monsterText, "AC", 10);
+			monster.FortitudeDefense = ReadLabeledInt(monsterText, "Fortitude", 10);
+			monster.ReflexDefense = ReadLabeledInt(monsterText, "Reflex", 10);
+			monster.WillpowerDefense = ReadLabeledInt(monsterText, "Will", 10);
+			monster.HitPoints = ReadLabeledInt(monsterText, "HP", 1);
 			monster.SpecialQualities = string.Empty;
 			monster.AtWillPowers = string.Empty;
 			monster.Tactics = string.Empty;
@@ -77,8 +77,8 @@ namespace Services
 			// the nearest "id=" before it and runs up to the next "&".
 			int nameLocation = searchResultsText.IndexOf(string.Format(">{0}<", monsterName));
 			int firstIdIndex = searchResultsText.LastIndexOf("id=", nameLocation) + 3;
-			int nameStart = searchResultsText.IndexOf("&", firstIdIndex);
-			string monsterId = searchResultsText.Substring(firstIdIndex, nameStart - firstIdIndex);
+			int idEnd = searchResultsText.IndexOf("&", firstIdIndex);
+			string monsterId = searchResultsText.Substring(firstIdIndex, idEnd - firstIdIndex);
 
 			return int.Parse(monsterId);
 		}
@@ -108,28 +108,28 @@ namespace Services
 		private static string ParseName(string fileText, string defaultName)
 		{
 			string levelFormatText = "<span class=\"level\">";
-			int levelFormatIndex = fileText.IndexOf(levelFormatText);
-			if (levelFormatIndex == -1)
+			int markerIndex = fileText.IndexOf(levelFormatText);
+			if (markerIndex == -1)
 			{
 				return defaultName;
 			}
-			string fileSubText = fileText.Substring(levelFormatIndex + levelFormatText.Length);
-			string endDivText = "</span>";
+			string fileSubText = fileText.Substring(markerIndex + levelFormatText.Length);
+			string endSpanText = "</span>";
 
-			levelFormatIndex = fileSubText.IndexOf(endDivText);
-			levelFormatIndex = fileSubText.IndexOf(endDivText, levelFormatIndex + 1);
-			if (levelFormatIndex == -1)
+			markerIndex = fileSubText.IndexOf(endSpanText);
+			markerIndex = fileSubText.IndexOf(endSpanText, markerIndex + 1);
+			if (markerIndex == -1)
 			{
 				return defaultName;
 			}
-			fileSubText = fileSubText.Substring(levelFormatIndex + endDivText.Length);
+			fileSubText = fileSubText.Substring(markerIndex + endSpanText.Length);
 
-			levelFormatIndex = fileSubText.IndexOf("<span");
-			if (levelFormatIndex == -1)
+			markerIndex = fileSubText.IndexOf("<span");
+			if (markerIndex == -1)
 			{
 				return defaultName;
 			}
-			fileSubText = fileSubText.Substring(0, levelFormatIndex);
+			fileSubText = fileSubText.Substring(0, markerIndex);
 			return fileSubText.Trim();
 		}
 
@@ -137,25 +137,24 @@ namespace Services
 		/// Reads the first run of digits after the bold label, e.g. "&lt;b&gt;HP&lt;/b&gt;42
 		/// Bloodied 21" gives 42; a minus sign is ignored, so "-1" reads as 1.
 		/// </summary>
-		private static int ReadFlavorInt(string fileText, string flavorText, int defaultValue)
+		private static int ReadLabeledInt(string fileText, string label, int defaultValue)
 		{
-			string hpText = "<b>" + flavorText + "</b>";
-			int hpIndex = fileText.IndexOf(hpText);
-			if (hpIndex == -1)
+			string boldLabel = "<b>" + label + "</b>";
+			int labelIndex = fileText.IndexOf(boldLabel);
+			if (labelIndex == -1)
 			{
 				return defaultValue;
 			}
-			fileText = fileText.Substring(hpIndex + hpText.Length);
-			//Find first number after hp text
-			string hpStr = string.Empty;
+			fileText = fileText.Substring(labelIndex + boldLabel.Length);
+			//Find first number after the label
+			string digits = string.Empty;
 			bool firstNumFound = false;
-			int i;
-			for (i = 0; i < fileText.Length; i++)
+			for (int i = 0; i < fileText.Length; i++)
 			{
 				if (char.IsDigit(fileText[i]))
 				{
 					firstNumFound = true;
-					hpStr += fileText[i];
+					digits += fileText[i];
 				}
 				else
 				{
@@ -165,17 +164,17 @@ namespace Services
 					}
 				}
 			}
-			if (hpStr.Length == 0)
+			if (digits.Length == 0)
 			{
 				return defaultValue;
 			}
-			int hpInt;
+			int number;
 			// A digit run too long for an int fails here and yields the default.
-			if (!int.TryParse(hpStr, out hpInt))
+			if (!int.TryParse(digits, out number))
 			{
 				return defaultValue;
 			}
-			return hpInt;
+			return number;
 		}
 	}
 }
