@@ -91,7 +91,7 @@ namespace CampaignManagerControlLibrary
                         // Existing rows are replaced in place instead of clearing the list. For
                         // example, with 5 rows shown and 3 new combatants, rows 0–2 are replaced
                         // and rows 4 and 3 are then removed. A row whose text changes is repainted.
-                        if ( Presenter.FormatCombatantForDisplay(((ICombatant)CombatantsList.Items[index])) != Presenter.FormatCombatantForDisplay(value[index]) )
+                        if ( Presenter.FormatCombatantForDisplay((ICombatant)CombatantsList.Items[index]) != Presenter.FormatCombatantForDisplay(value[index]) )
                         {
                             CombatantsList.Invalidate(CombatantsList.GetItemRectangle(index));
                         }

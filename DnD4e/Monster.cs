@@ -71,7 +71,7 @@ namespace DnD4e
                 // Numbers the display name only when Index is set, so duplicates of one monster
                 // read as "Goblin 1", "Goblin 2", and an unnumbered one shows just its name.
                 if (Index != null)
-                    return String.Format("{0} {1}", Name, Index ?? 0);
+                    return String.Format("{0} {1}", Name, Index);
                 return Name;
             }
         }
@@ -331,7 +331,6 @@ namespace DnD4e
             hitPointsLost = hitPointsLost - TemporaryHitPoints;
             TemporaryHitPoints = 0;
             CurrentHitPoints = CurrentHitPoints - hitPointsLost;
-            return;
         }
 
         /// <summary>

@@ -642,8 +642,7 @@ namespace DnD4e
 		public int ArmorClassAbilityBonus
 		{
 			// The higher of Intelligence and Dexterity counts only when the armor weight is None.
-			// The values are compared as ints.
-			get { return (int)Armor.ArmorWeight == (int)ArmorWeight.None ? HigherOfIntelligenceAndDexterity.Modifier : 0; }
+			get { return Armor.ArmorWeight == ArmorWeight.None ? HigherOfIntelligenceAndDexterity.Modifier : 0; }
 		}
 
 		public int ArmorClassMiscBonus { get; set; }
@@ -673,7 +672,7 @@ namespace DnD4e
 		public int ReflexDefenseAbilityBonus
 		{
 			// Dexterity counts toward Reflex only when the armor weight is None.
-			get { return (int)Armor.ArmorWeight == (int)ArmorWeight.None ? Dexterity.Modifier : 0; }
+			get { return Armor.ArmorWeight == ArmorWeight.None ? Dexterity.Modifier : 0; }
 		}
 
 		public int ReflexDefenseMiscBonus { get; set; }
