@@ -44,6 +44,8 @@ namespace CampaignManager.Tests
         public override void Dispose()
         {
             _compendium.Kill();
+            // The next test starts its own on the same port.
+            _compendium.WaitForExit();
             _compendium.Dispose();
             base.Dispose();
         }
